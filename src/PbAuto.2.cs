@@ -838,7 +838,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @out = await _c.Send(@in, false); // function call
             @in = @out;
 
-            return new PbAutoResult { Code = 1, Error = 0 };
+            return new PbAutoResult { Code = 380, Error = 0 };
         }
 
         public async Task<GetHostRevisionNumberResult> GetHostRevisionNumberAsync()
