@@ -14,11 +14,11 @@ namespace Sellaza.PandorasBox.Tests
             message.writeStringNarrow("Aü");
             message.writeStringWide("Aü");
 
-            Assert.Null(await new TcpConnector("127.0.0.1", host.Port, 5).Send(message));
+            Assert.Null(await new TcpConnector("127.0.0.1", host.Port, 0x00FF00C8).Send(message));
 
             Assert.True(host.Messages.TryTake(out byte[] received, 5000));
             Assert.Equal(
-                "50424155" + "01" + "00000005" + "001A" + "00000000" + "00" + "20" // PBAU, version, domain, length, connection, TCP, checksum
+                "50424155" + "01" + "00FF00C8" + "001A" + "00000000" + "00" + "E3" // PBAU, version, domain, length, connection, TCP, checksum (482 mod 255)
                 + "012C" + "FFFFFFFE" + "01" + "3FF8000000000000" + "0003" + "41C3BC" + "0002" + "004100FC",
                 Convert.ToHexString(received));
         }
