@@ -268,39 +268,20 @@ namespace Sellaza.PandorasBox.Stubs
                     }
 
                 // Folders
-                case 305:
-                case 306:
+                case >= 305 and <= 308:
                     {
-                        Item item = Find(r, ByPath + code - 305);
-                        int property = r.readInt();
+                        Item item = Find(r, ByPath + (code - 305) % 2);
+                        int key = r.readInt();   // a watched-folder property id (305, 306) or a site id (307, 308)
                         bool enable = r.readBool();
                         if (item != null)
-                            item.WatchedProperties[property] = enable;
+                            (code < 307 ? item.WatchedProperties : item.SpreadToSites)[key] = enable;
                         return null;
                     }
-                case 307:
-                case 308:
+                case >= 310 and <= 313:
                     {
-                        Item item = Find(r, ByPath + code - 307);
-                        int siteId = r.readInt();
-                        bool enable = r.readBool();
-                        if (item != null)
-                            item.SpreadToSites[siteId] = enable;
-                        return null;
-                    }
-                case 310:
-                case 311:
-                    {
-                        Item item = Find(r, ByPath + code - 310);
-                        int property = r.readInt();
-                        return Query(code, item, (a, i) => a.writeBool(i.WatchedProperties.GetValueOrDefault(property)));
-                    }
-                case 312:
-                case 313:
-                    {
-                        Item item = Find(r, ByPath + code - 312);
-                        int siteId = r.readInt();
-                        return Query(code, item, (a, i) => a.writeBool(i.SpreadToSites.GetValueOrDefault(siteId)));
+                        Item item = Find(r, ByPath + (code - 310) % 2);
+                        int key = r.readInt();
+                        return Query(code, item, (a, i) => a.writeBool((code < 312 ? i.WatchedProperties : i.SpreadToSites).GetValueOrDefault(key)));
                     }
 
                 // Devices
