@@ -51,6 +51,8 @@ namespace Sellaza.PandorasBox
         public int NextCueMode { get; set; }
     }
 
+    public class GetContentIsConsistentByTreeItemResult : PbAutoResult { public bool IsConsistent { get; set; } }
+
     public class GetWatchedFolderPropertyResult : PbAutoResult { public bool IsEnabled { get; set; } }
     public class GetWatchedFolderPropertyByItemIdResult : PbAutoResult { public bool IsEnabled { get; set; } }
     public class GetFolderSpreadToSiteResult : PbAutoResult { public bool IsEnabled { get; set; } }

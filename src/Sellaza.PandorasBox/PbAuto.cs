@@ -504,13 +504,27 @@ namespace Sellaza.PandorasBox
 			}
 			return result;
 		}
-        public async Task<PbAutoResult>GetContentIsConsistentByTreeItemAsync(int treeItemIndex) 
+        public async Task<GetContentIsConsistentByTreeItemResult>GetContentIsConsistentByTreeItemAsync(int treeItemIndex) 
         { 
             ByteUtil bu = new ByteUtil();
 			bu.writeShort(296);
 			bu.writeInt(treeItemIndex); 
-			await _c.Send(bu, false); 
-			return new PbAutoResult() { Code = 296, Error = 0 } ;
+			bu = await _c.Send(bu, true);
+			GetContentIsConsistentByTreeItemResult result = new GetContentIsConsistentByTreeItemResult();
+			result.Code = bu.readShort();
+			if(result.Code < 0)result.Error = bu.readInt();
+			else if(result.Code != 296)
+			{
+				result.Code = -1;
+				result.Error = 7;  //	Protocol Error: Unexpected Code
+				return result;
+			}
+			else
+			{
+				result.Error = 0;
+				result.IsConsistent = bu.readBool();
+			}
+			return result;
 		}
         public async Task<PbAutoResult>SpreadToSiteAsync(string resourcePath, int siteId) 
         { 

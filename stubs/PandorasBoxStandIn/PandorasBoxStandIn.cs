@@ -35,6 +35,7 @@ namespace Sellaza.PandorasBox.Stubs
         public List<string> Commands = new();
         public Dictionary<int, bool> WatchedProperties = new();
         public Dictionary<int, bool> SpreadToSites = new();
+        public HashSet<int> OnSites = new();   // the sites it was spread to; its content is consistent when it is on all
 
         public string Folder => Path.Contains('/') ? Path[..Path.LastIndexOf('/')] : "";
         public string Name => Path[(Path.LastIndexOf('/') + 1)..];
@@ -265,6 +266,15 @@ namespace Sellaza.PandorasBox.Stubs
                             (copy.DmxFolderId, copy.DmxFileId) = (folderId, fileId);
                         _project.Items.Add(copy);
                         return Reply(code);
+                    }
+                case 296:
+                    return Query(code, Find(r, ByIndex), (a, i) => a.writeBool(_project.Sites.Keys.All(i.OnSites.Contains)));
+                case 297:
+                    {
+                        Item item = Find(r, ByPath);
+                        int siteId = r.readInt();
+                        item?.OnSites.Add(siteId);
+                        return null;
                     }
 
                 // Folders

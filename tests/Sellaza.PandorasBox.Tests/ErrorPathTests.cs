@@ -17,6 +17,7 @@ namespace Sellaza.PandorasBox.Tests
             Failed(await Pb.GetMediaHeightByPathAsync("Media/none.mov"), PandorasBoxStandIn.ErrorNotFound);
             Failed(await Pb.GetDeviceTypeAsync(9, 1), PandorasBoxStandIn.ErrorNotFound);
             Failed(await Pb.GetCueNameAsync(1, 99), PandorasBoxStandIn.ErrorNotFound);
+            Failed(await Pb.GetContentIsConsistentByTreeItemAsync(99), PandorasBoxStandIn.ErrorNotFound);
             Failed(await Pb.CloneCMesh("Media/none.cmesh", "Media/copy.cmesh", false, 0, 0), PandorasBoxStandIn.ErrorNotFound);
         }
 
