@@ -18,8 +18,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(treeItemIndex);
             @in.writeInt(watchFolderProperty);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetWatchedFolderPropertyByItemIdResult(); // return value
             o.Code = @in.readShort();
@@ -49,8 +48,7 @@ namespace Sellaza.PandorasBox
             @in.writeStringNarrow(projectPath);
             @in.writeInt(siteId);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetFolderSpreadToSiteResult(); // return value
             o.Code = @in.readShort();
@@ -80,8 +78,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(treeItemIndex);
             @in.writeInt(siteId);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetFolderSpreadToSiteByItemIdResult(); // return value
             o.Code = @in.readShort();
@@ -109,8 +106,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(314);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 314, Error = 0 };
         }
@@ -120,8 +116,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(315);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 315, Error = 0 };
         }
@@ -131,8 +126,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(316);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 316, Error = 0 };
         }
@@ -146,8 +140,7 @@ namespace Sellaza.PandorasBox
             @in.writeStringNarrow(parameterName);
             @in.writeInt(parameterValue);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 18, Error = 0 };
         }
@@ -162,8 +155,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(dmxFileId);
             @in.writeBool(autoIncrementDmxId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 19, Error = 0 };
         }
@@ -174,8 +166,7 @@ namespace Sellaza.PandorasBox
             @in.writeShort(76);
             @in.writeInt(treeItemsMediaIndex);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetMediaInfoResult(); // return value
             o.Code = @in.readShort();
@@ -237,8 +228,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(endFrame);
             @in.writeInt(fadeFxId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 314, Error = 0 };
         }
@@ -268,8 +258,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(endFrame);
             @in.writeInt(fadeFxId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 315, Error = 0 };
         }
@@ -299,8 +288,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(endFrame);
             @in.writeInt(fadeFxId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 316, Error = 0 };
         }
@@ -318,8 +306,7 @@ namespace Sellaza.PandorasBox
             @in.writeBool(doSilent);
             @in.writeBool(doDirect);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 323, Error = 0 };
         }
@@ -332,8 +319,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeBool(inRadians);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetYawPitchRollResult(); // return value
             o.Code = @in.readShort();
@@ -363,8 +349,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(317);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetSiteIdsResult(); // return value
             o.Code = @in.readShort();
@@ -393,8 +378,7 @@ namespace Sellaza.PandorasBox
             @in.writeShort(320);
             @in.writeInt(deviceId);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetDeviceIdsResult(); // return value
             o.Code = @in.readShort();
@@ -424,8 +408,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(siteId);
             @in.writeInt(deviceId);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetDeviceTypeResult(); // return value
             o.Code = @in.readShort();
@@ -456,8 +439,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeStringNarrow(attributeName);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetDeviceAttributeResult(); // return value
             o.Code = @in.readShort();
@@ -525,8 +507,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(width);
             @in.writeInt(height);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 341, Error = 0 };
         }
@@ -539,8 +520,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeBool(isWarped);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 342, Error = 0 };
         }
@@ -553,8 +533,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(canvasDmxFileId);
             @in.writeInt(textureFormat);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 338, Error = 0 };
         }
@@ -566,8 +545,7 @@ namespace Sellaza.PandorasBox
             @in.writeStringNarrow(canvasResourcePath);
             @in.writeInt(textureFormat);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 339, Error = 0 };
         }
@@ -579,8 +557,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(canvasItemIndex);
             @in.writeInt(textureFormat);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 340, Error = 0 };
         }
@@ -590,8 +567,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(354);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 354, Error = 0 };
         }
@@ -603,8 +579,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(siteId);
             @in.writeInt(deviceId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 355, Error = 0 };
         }
@@ -620,8 +595,7 @@ namespace Sellaza.PandorasBox
             @in.writeBool(forMesh);
             @in.writeStringNarrow(parameterName);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             return new PbAutoResult { Code = 352, Error = 0 };
         }
@@ -636,8 +610,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(dmxFileId);
             @in.writeBool(forMesh);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             return new PbAutoResult { Code = 353, Error = 0 };
         }
@@ -653,8 +626,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeStringNarrow(parameterName);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 356, Error = 0 };
         }
@@ -669,8 +641,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeStringNarrow(parameterName);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 357, Error = 0 };
         }
@@ -685,8 +656,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeStringNarrow(parameterName);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 358, Error = 0 };
         }
@@ -699,8 +669,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeInt(transportMode);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 359, Error = 0 };
         }
@@ -713,8 +682,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(deviceId);
             @in.writeInt(sourceDeviceId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 281, Error = 0 };
         }
@@ -727,8 +695,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(newDmxFolderId);
             @in.writeInt(newdmxFileId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 236, Error = 0 };
         }
@@ -742,8 +709,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(newDmxFolderId);
             @in.writeInt(newdmxFileId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 237, Error = 0 };
         }
@@ -757,8 +723,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(newDmxFolderId);
             @in.writeInt(newdmxFileId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 238, Error = 0 };
         }
@@ -768,8 +733,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(224);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 224, Error = 0 };
         }
@@ -788,8 +752,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(newDmxFolderId);
             @in.writeInt(newdmxFileId);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 264, Error = 0 };
         }
@@ -804,8 +767,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(newDmxFolderId);
             @in.writeInt(newDmxFileId);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new PbAutoResult(); // return value
             o.Code = @in.readShort();
@@ -835,8 +797,7 @@ namespace Sellaza.PandorasBox
             @in.writeInt(fileId);
             @in.writeBool(isMutant);
 
-            ByteUtil @out = await _c.Send(@in, false); // function call
-            @in = @out;
+            await _c.Send(@in, false);
 
             return new PbAutoResult { Code = 380, Error = 0 };
         }
@@ -846,8 +807,7 @@ namespace Sellaza.PandorasBox
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(334);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetHostRevisionNumberResult(); // return value
             o.Code = @in.readShort();
@@ -876,8 +836,7 @@ namespace Sellaza.PandorasBox
             @in.writeShort(151);
             @in.writeInt(treeItemIndex);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetTreeItemInfoResult(); // return value
             o.Code = @in.readShort();
@@ -908,8 +867,7 @@ namespace Sellaza.PandorasBox
             @in.writeShort(152);
             @in.writeInt(index);
 
-            ByteUtil @out = await _c.Send(@in, true); // function call
-            @in = @out;
+            @in = await _c.Send(@in, true);
 
             var o = new GetMediaInfoByTreeItemIndexResult(); // return value
             o.Code = @in.readShort();
