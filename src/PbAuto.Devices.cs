@@ -372,11 +372,11 @@ namespace Sellaza.PandorasBox
             return o;
         }
 
-        public async Task<GetDeviceIdsResult> GetDeviceIdsAsync(int deviceId)
+        public async Task<GetDeviceIdsResult> GetDeviceIdsAsync(int siteId)
         {
             ByteUtil @in = new ByteUtil(); // outgoing data
             @in.writeShort(320);
-            @in.writeInt(deviceId);
+            @in.writeInt(siteId);
 
             @in = await _c.Send(@in, true);
 
