@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 namespace Sellaza.PandorasBox
 {
     /// <summary>
-    /// ByteUtil based methods for comminication with Pandoras Box
+    /// ByteUtil based methods for communication with Pandoras Box
     /// </summary>
     public partial class PbAuto
     {
