@@ -41,10 +41,10 @@ namespace Sellaza.PandorasBox.Tests
                 using NetworkStream stream = (await listener.AcceptTcpClientAsync()).GetStream();
                 while (true)
                 {
-                    byte[] message = new byte[17];
+                    byte[] message = new byte[TcpConnector.HeaderLength];
                     await stream.ReadExactlyAsync(message);
-                    Array.Resize(ref message, 17 + message[9] * 256 + message[10]);
-                    await stream.ReadExactlyAsync(message, 17, message.Length - 17);
+                    Array.Resize(ref message, TcpConnector.HeaderLength + message[9] * 256 + message[10]);
+                    await stream.ReadExactlyAsync(message, TcpConnector.HeaderLength, message.Length - TcpConnector.HeaderLength);
                     Messages.Add(message);
                     await stream.WriteAsync(Convert.FromHexString(answer));
                 }
